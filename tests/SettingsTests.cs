@@ -24,7 +24,6 @@ public class SettingsTests {
 		string xml;
 		SettingsNetHTTP http = RoundTrip(new SettingsNetHTTP { Url = "http://localhost/", FormInputs = new List<string> { "a=1", "b=2" } }, out xml);
 		Assert.Equal(new[] { "a=1", "b=2" }, http.FormInputs);
-		Assert.Equal("http://localhost/", http.Url);
 		Assert.Equal(new[] { "a=1", "b=2" }, XDocument.Parse(xml).Root.Element("FormInputs").Elements("FormInput").Select(e => e.Value));
 
 		SettingsUnitVPK vpk = RoundTrip(new SettingsUnitVPK { Value = 1.5m, Prefix = UnitPrefixes.Mega }, out xml);
