@@ -89,15 +89,11 @@ static class ScreenLayout
     /// </summary>
     internal static bool IsFormOutsideScreen(Form form, int margin)
     {
-        Point location = form.Location;
-
-        if(location.X + margin <= SystemInformation.VirtualScreen.X + SystemInformation.VirtualScreen.Width)
+        if(form.Location.X + margin <= SystemInformation.VirtualScreen.X + SystemInformation.VirtualScreen.Width)
         {
-            Point locationForRight = form.Location;
-            if(locationForRight.X + form.Width - margin >= SystemInformation.VirtualScreen.X)
+            if(form.Location.X + form.Width - margin >= SystemInformation.VirtualScreen.X)
             {
-                Point locationForTop = form.Location;
-                if(locationForTop.Y + margin <= SystemInformation.VirtualScreen.Y + SystemInformation.VirtualScreen.Height)
+                if(form.Location.Y + margin <= SystemInformation.VirtualScreen.Y + SystemInformation.VirtualScreen.Height)
                 {
                     if(form.Location.Y + form.Height - margin >= SystemInformation.VirtualScreen.Y)
                     {
@@ -124,7 +120,6 @@ static class ScreenLayout
         if(form.Width + margin > SystemInformation.WorkingArea.Width) { left = margin + SystemInformation.WorkingArea.X; }
         if(form.Height + margin > SystemInformation.WorkingArea.Height) { top = margin + SystemInformation.WorkingArea.Y; }
 
-        Point location = new Point(left, top);
-        form.Location = location;
+        form.Location = new Point(left, top);
     }        
 }
