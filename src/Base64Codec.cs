@@ -14,8 +14,7 @@ sealed class Base64Codec
     internal static string EncodeBase64(string text, Encoding encoding)
     {
         byte[] bytes = encoding.GetBytes(text);
-        string result = Convert.ToBase64String(bytes);
-        return result;
+        return Convert.ToBase64String(bytes);
     }
 
     internal static string DecodeBase64(string text)
